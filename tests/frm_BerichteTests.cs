@@ -65,4 +65,151 @@ public class frm_BerichteTests
         Assert.Equal(reihenfolge, reihenfolge.OrderBy(zeile => text.IndexOf(zeile)).ToArray());
         Assert.All(reihenfolge, zeile => Assert.Contains(zeile, text));
     }
+
+    [Fact]
+    public void Klassenbericht_zeigt_nur_Absenzen_von_bis()
+    {
+        string text = Fenster(() => new frm_Berichte().KLassenbericht(Klasse7a(), false, new DateTime(2026, 11, 3), new DateTime(2026, 11, 5)));
+
+        Assert.Contains("03.11.2026  Zeller Tom", text);
+        Assert.Contains("04.11.2026  Adler Eva", text);
+        Assert.Contains("05.11.2026  Adler Eva", text);
+        Assert.DoesNotContain("02.11.2026", text);
+        Assert.DoesNotContain("09.11.2026", text);
+        Assert.DoesNotContain("nur Schüler", text);
+    }
+
+    [Fact]
+    public void Mehrere_Klassenberichte_zeigen_alle_Klassen_in_einer_Vorschau()
+    {
+        Klasse klasse8b = new Klasse { Name = "8b", SchuelerinKlasse = { Schueler("Huber Jonas", Absenz(18)) } };
+
+        string text = Fenster(() => new frm_Berichte().mehrere_Klassenberichte(new List<Klasse> { Klasse7a(), klasse8b }, true, null, null));
+
+        Assert.Contains("Klassenbericht 7a", text);
+        Assert.Contains("09.11.2026  Zeller Tom", text);
+        Assert.Contains("Klassenbericht 8b", text);
+        Assert.Contains("18.11.2026  Huber Jonas", text);
+        Assert.DoesNotContain("02.11.2026", text);
+        Assert.Equal(2, text.Split(new[] { "nur Schüler mit fehlenden Entschuldigungen" }, StringSplitOptions.None).Length - 1);
+    }
+
+    [Fact]
+    public void Klasse_Fehltage_zeigt_Schueler_nach_Name_mit_Fehltagen()
+    {
+        string text = Fenster(() => new frm_Berichte().Klasse_Fehltage(Klasse7a()));
+
+        Assert.Contains("Fehltagebericht 7a", text);
+        Assert.True(text.IndexOf("Adler Eva  3 Fehltage") >= 0);
+        Assert.True(text.IndexOf("Adler Eva  3 Fehltage") < text.IndexOf("Zeller Tom  2 Fehltage"));
+    }
+
+    [Fact]
+    public void Schueler_Kursabsenzen_zeigt_Kursabsenzen()
+    {
+        Schueler schueler = new Schueler { VollerName = "Adler Eva", BelegteKurse = { "Mathematik" } };
+
+        string text = Fenster(() => new frm_Berichte().Schueler_Kursabsenzen_anzeigen(schueler, new List<string[]> { new[] { "Mathematik", "12.11.2026", "2" } }));
+
+        Assert.Contains("Kursabsenzen Adler Eva", text);
+        Assert.Contains("Keine Kurse belegt: False", text);
+        Assert.Contains("Keine Kursabsenzen: False", text);
+        Assert.Contains("Mathematik  12.11.2026  2", text);
+    }
+
+    [Fact]
+    public void Schueler_Kursabsenzen_ohne_Kurse_und_Absenzen_meldet_beides_leer()
+    {
+        string text = Fenster(() => new frm_Berichte().Schueler_Kursabsenzen_anzeigen(new Schueler { VollerName = "Adler Eva" }, new List<string[]>()));
+
+        Assert.Contains("Keine Kurse belegt: True", text);
+        Assert.Contains("Keine Kursabsenzen: True", text);
+    }
+
+    private static Schueler SchuelerMitAufenthalten()
+    {
+        Schueler schueler = Schueler("Adler Eva", Absenz(2, "entschuldigt"));
+        schueler.Sanzimmeraufenthalte_des_Schuelers.Add(new Sanzimmer { Datum = new DateTime(2026, 11, 6), Grund = "Kopfweh" });
+        schueler.Verspaetungen_des_Schuelers.Add(new Verspaetung { Datum = new DateTime(2026, 11, 10), Minuten = 15 });
+        return schueler;
+    }
+
+    [Fact]
+    public void Schuelerbericht_Detail_zeigt_Sanzimmer_und_Verspaetungen()
+    {
+        string text = Fenster(() => new frm_Berichte().Schuelerbericht_anzeigen_Detail(SchuelerMitAufenthalten()));
+
+        Assert.Contains("Schülerbericht (Detail) Adler Eva", text);
+        Assert.Contains("06.11.2026  Kopfweh", text);
+        Assert.Contains("10.11.2026  15 Minuten", text);
+    }
+
+    [Fact]
+    public void Schuelerbericht_Ergebnis_zeigt_auch_Tagesabsenzen()
+    {
+        string text = Fenster(() => new frm_Berichte().Schuelerbericht_anzeigen_Ergebnis(SchuelerMitAufenthalten()));
+
+        Assert.Contains("Schülerbericht (Ergebnis) Adler Eva", text);
+        Assert.Contains("Tagesabsenz: 02.11.2026  entschuldigt", text);
+        Assert.Contains("06.11.2026  Kopfweh", text);
+        Assert.Contains("10.11.2026  15 Minuten", text);
+    }
+
+    private static Befreiung Befreiung()
+    {
+        return new Befreiung { VollerName = "Adler Eva", Datum = new DateTime(2026, 12, 11), Grund = "Zahnarzt" };
+    }
+
+    [Fact]
+    public void Befreiung_zeigt_Vorschau()
+    {
+        string text = Fenster(() => new frm_Berichte().Befreiung_drucken(Befreiung(), false, true));
+
+        Assert.Contains("Adler Eva", text);
+        Assert.Contains("am 11.12.2026", text);
+        Assert.Contains("Grund: Zahnarzt", text);
+    }
+
+    [Fact]
+    public void Beurlaubung_zeigt_Vorschau()
+    {
+        Beurlaubung beurlaubung = new Beurlaubung { VollerName = "Zeller Tom", Von = new DateTime(2026, 12, 14), Bis = new DateTime(2026, 12, 16), Grund = "Hochzeit" };
+
+        string text = Fenster(() => new frm_Berichte().Beurlaubung_drucken(beurlaubung, false, true));
+
+        Assert.Contains("Zeller Tom", text);
+        Assert.Contains("vom 14.12.2026 bis 16.12.2026", text);
+        Assert.Contains("Grund: Hochzeit", text);
+    }
+
+    [Fact]
+    public void Anwesenheitsliste_MIBE_zeigt_Vorschau()
+    {
+        List<MIBE_Anwesenheit> liste = new List<MIBE_Anwesenheit> { new MIBE_Anwesenheit { VollerName = "Adler Eva", Klasse = "7a" }, new MIBE_Anwesenheit { VollerName = "Huber Jonas", Klasse = "8b" } };
+
+        string text = Fenster(() => new frm_Berichte().Anw_Liste_MIBE_drucken(liste, true));
+
+        Assert.Contains("Adler Eva  7a", text);
+        Assert.Contains("Huber Jonas  8b", text);
+    }
+
+    [Fact]
+    public void Tagesbericht_zeigt_Absenzen_und_Sanzimmer_des_Tages()
+    {
+        List<Tagesabsenz> absenzen = new List<Tagesabsenz> { new Tagesabsenz { VollerName = "Zeller Tom", OK = "krank" } };
+        List<Sanzimmer> sanzimmer = new List<Sanzimmer> { new Sanzimmer { VollerName = "Adler Eva", Grund = "Kopfweh" } };
+
+        string text = Fenster(() => new frm_Berichte().Tagesbericht_anzeigen(4, absenzen, sanzimmer, new DateTime(2026, 12, 10)));
+
+        Assert.Contains("Tagesbericht Detail 2 10.12.2026", text);
+        Assert.Contains("Zeller Tom  krank", text);
+        Assert.Contains("Adler Eva  Kopfweh", text);
+    }
+
+    [Fact]
+    public void Ohne_Vorschau_und_Druck_oder_mit_unbekanntem_Tagesbericht_oeffnet_sich_nichts()
+    {
+        Assert.Null(Fenster(() => new frm_Berichte().Tagesbericht_anzeigen(8, new List<Tagesabsenz>(), new List<Sanzimmer>(), DateTime.Today)));
+        Assert.Null(Fenster(() => new frm_Berichte().Befreiung_drucken(Befreiung(), false, false)));
+    }
 }

@@ -41,7 +41,7 @@ namespace SABS2
         {
             
             Document allereports = new Document();
-            
+            slot_klassenbericht.GetReportParameter += slot_klassenbericht_GetReportParameter;
             foreach (Klasse _Klasse in _Klassen)
             {
                 slot_klassenbericht.RenderCompleted +=slot_klassenbericht_RenderCompleted_Sammeln;
