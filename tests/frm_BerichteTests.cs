@@ -1,7 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using PerpetuumSoft.Reporting;
+using PerpetuumSoft.Reporting.Components;
 using SABS2;
 using SABS2.Entities;
 using Xunit;
@@ -14,7 +19,7 @@ public class frm_BerichteTests
     private static string Fenster(Action job)
     {
         string text = null;
-        Timer timer = new Timer { Interval = 100 };
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
         timer.Tick += (s, e) =>
         {
             Form fenster = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
@@ -211,5 +216,33 @@ public class frm_BerichteTests
     {
         Assert.Null(Fenster(() => new frm_Berichte().Tagesbericht_anzeigen(8, new List<Tagesabsenz>(), new List<Sanzimmer>(), DateTime.Today)));
         Assert.Null(Fenster(() => new frm_Berichte().Befreiung_drucken(Befreiung(), false, false)));
+    }
+
+    [Fact]
+    public void Befreiung_drucken_druckt_auf_dem_Standarddrucker()
+    {
+        string ordner = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+        Func<string[]> pdfs = () => Directory.Exists(ordner) ? Directory.GetFiles(ordner, "*.pdf") : new string[0];
+        string[] vorher = pdfs();
+
+        Assert.Null(Fenster(() => new frm_Berichte().Befreiung_drucken(Befreiung(), true, false)));
+
+        string gedruckt = "";
+        for (int versuch = 0; versuch < 30 && !gedruckt.Contains("Grund: Zahnarzt"); versuch++)
+        {
+            Thread.Sleep(2000);
+            gedruckt = string.Concat(pdfs().Except(vorher).Select(pdf => Process.Start(new ProcessStartInfo("pdftotext", $"\"{pdf}\" -") { RedirectStandardOutput = true, UseShellExecute = false }).StandardOutput.ReadToEnd()));
+        }
+        Assert.Contains("Adler Eva", gedruckt);
+        Assert.Contains("Grund: Zahnarzt", gedruckt);
+    }
+
+    [Fact]
+    public void PrintReport_ohne_Quelle_oder_Dokument_wirft_die_Ausnahme_von_ReportingExceptionBuilder()
+    {
+        frm_Berichte berichte = new frm_Berichte();
+
+        Assert.Equal(ReportingExceptionBuilder.SourceIsNotDefined().Message, Assert.ThrowsAny<Exception>(() => berichte.PrintReport(null)).Message);
+        Assert.Equal(ReportingExceptionBuilder.DocumentIsEmpty().Message, Assert.ThrowsAny<Exception>(() => berichte.PrintReport(new InlineReportSlot())).Message);
     }
 }
