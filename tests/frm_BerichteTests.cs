@@ -110,25 +110,19 @@ public class frm_BerichteTests
     }
 
     [Fact]
-    public void Schueler_Kursabsenzen_zeigt_Kursabsenzen()
+    public void Schueler_Kursabsenzen_zeigt_Kursabsenzen_oder_dass_keine_da_sind()
     {
         Schueler schueler = new Schueler { VollerName = "Adler Eva", BelegteKurse = { "Mathematik" } };
 
         string text = Fenster(() => new frm_Berichte().Schueler_Kursabsenzen_anzeigen(schueler, new List<string[]> { new[] { "Mathematik", "12.11.2026", "2" } }));
+        string leer = Fenster(() => new frm_Berichte().Schueler_Kursabsenzen_anzeigen(new Schueler { VollerName = "Zeller Tom" }, new List<string[]>()));
 
         Assert.Contains("Kursabsenzen Adler Eva", text);
         Assert.Contains("Keine Kurse belegt: False", text);
         Assert.Contains("Keine Kursabsenzen: False", text);
         Assert.Contains("Mathematik  12.11.2026  2", text);
-    }
-
-    [Fact]
-    public void Schueler_Kursabsenzen_ohne_Kurse_und_Absenzen_meldet_beides_leer()
-    {
-        string text = Fenster(() => new frm_Berichte().Schueler_Kursabsenzen_anzeigen(new Schueler { VollerName = "Adler Eva" }, new List<string[]>()));
-
-        Assert.Contains("Keine Kurse belegt: True", text);
-        Assert.Contains("Keine Kursabsenzen: True", text);
+        Assert.Contains("Keine Kurse belegt: True", leer);
+        Assert.Contains("Keine Kursabsenzen: True", leer);
     }
 
     private static Schueler SchuelerMitAufenthalten()
