@@ -74,7 +74,7 @@ namespace SABS2
             this.slot_tagesbericht7 = new PerpetuumSoft.Reporting.Components.InlineReportSlot(components);
             this.tb_detail1 = new PerpetuumSoft.Reporting.Components.InlineReportSlot(components);
             this.tb_detail2 = new PerpetuumSoft.Reporting.Components.InlineReportSlot(components);
-            this.rpt_Fehltage = new PerpetuumSoft.Reporting.Components.InlineReportSlot(components); ;
+            this.rpt_Fehltage = new PerpetuumSoft.Reporting.Components.InlineReportSlot(components);
             this.rpMan_Befreiung = new PerpetuumSoft.Reporting.Components.ReportManager(components);
             this.Befreiung_A4 = new PerpetuumSoft.Reporting.Components.InlineReportSlot(components);
             this.Beurlaubung_A4 = new PerpetuumSoft.Reporting.Components.InlineReportSlot(components);

@@ -49,8 +49,7 @@ namespace SABS2
                 List<Tagesabsenz> alleabsenzen = new List<Tagesabsenz>();
                 foreach (Schueler _Schueler in _Klasse.SchuelerinKlasse)
                 {
-                    List<Tagesabsenz> zwischen = _Schueler.GetListTagesabsenzen();
-                    alleabsenzen.AddRange(zwischen);
+                    alleabsenzen.AddRange(_Schueler.GetListTagesabsenzen());
                 }
                 if (nurfehlende)
                 {
@@ -94,8 +93,7 @@ namespace SABS2
             List<Tagesabsenz> alleabsenzen = new List<Tagesabsenz>();
             foreach (Schueler _Schueler in _Klasse.SchuelerinKlasse)
             {
-                List<Tagesabsenz> zwischen = _Schueler.GetListTagesabsenzen();
-                alleabsenzen.AddRange(zwischen);
+                alleabsenzen.AddRange(_Schueler.GetListTagesabsenzen());
             }
             if (nurfehlende)
             {
@@ -128,7 +126,6 @@ namespace SABS2
         {
             rpt_Fehltage.RenderCompleted += rpt_Fehltage_RenderCompleted;
             rpMan_alteBerichte.DataSources.Clear();
-            List<Tagesabsenz> alleabsenzen = new List<Tagesabsenz>();
      
             rpMan_alteBerichte.DataSources.Add("Klasse", _Klasse);
             rpMan_alteBerichte.DataSources.Add("Schueler", _Klasse.SchuelerinKlasse.OrderBy(o => o.VollerName).ToList());
@@ -158,7 +155,6 @@ namespace SABS2
 
         private void slot_klassenbericht_RenderCompleted_Sammeln(object sender, EventArgs e)
         {
-            IReportSource rssender = (IReportSource)sender;
             foreach (Page page in slot_klassenbericht.Document.Pages)
             {
                 doc.Pages.Add(page);
@@ -407,11 +403,10 @@ namespace SABS2
                   else return;
               }
             
-            List<Tagesabsenz> talist = _taliste;
             rs .RenderCompleted += this.rs_RenderCompleted;
             rs.GetReportParameter += rs_GetReportParameter;
             rpMan_alteBerichte.DataSources.Clear();
-            rpMan_alteBerichte.DataSources.Add("TA", talist);
+            rpMan_alteBerichte.DataSources.Add("TA", _taliste);
             rpMan_alteBerichte.DataSources.Add("san_tb", _saliste);
             tbDatum = Datum;
             rs.Prepare();
