@@ -218,7 +218,7 @@ namespace SABS2
             this.Name = "frm_Berichte";
             this.ShowInTaskbar = false;
             this.Text = "SABS Berichte";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.frm_Berichte_Load);
             base.ResumeLayout(false);
             base.PerformLayout();
         }

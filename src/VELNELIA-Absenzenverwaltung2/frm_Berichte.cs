@@ -246,10 +246,10 @@ namespace SABS2
         }
         private void anzeigen(IReportSource rs)
         {
-            using (PreviewForm _form1 = new PreviewForm(rs))
+            using (PreviewForm _vorschau = new PreviewForm(rs))
             {
-                _form1.WindowState = FormWindowState.Maximized;
-                _form1.ShowDialog(Parent);
+                _vorschau.WindowState = FormWindowState.Maximized;
+                _vorschau.ShowDialog(Parent);
             }
             Close();
 
@@ -269,15 +269,15 @@ namespace SABS2
                 printDocument.Source = source;
                 printDocument.Print();
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                MessageBox.Show(exception1.Message, "Report Sharp-Shooter", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(exception.Message, "Report Sharp-Shooter", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
         
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void frm_Berichte_Load(object sender, EventArgs e)
         {
 
         }
